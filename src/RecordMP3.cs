@@ -1,8 +1,6 @@
 using System;
 using Un4seen.Bass;
 using Un4seen.Bass.AddOn.Enc;
-using Un4seen.Bass.AddOn.Fx;
-using Un4seen.Bass.AddOn.Tags;
 using Un4seen.Bass.Misc;
 using System.Windows.Forms;
 using VU_MeterLibrary;

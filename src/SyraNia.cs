@@ -7,8 +7,6 @@ using System.Globalization;
 using System.Threading;
 
 using Un4seen.Bass;
-using Un4seen.Bass.AddOn.Mix;
-using Un4seen.Bass.AddOn.Tags;
 using Tags;
 
 namespace Ljudbordet

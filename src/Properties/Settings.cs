@@ -22,6 +22,17 @@ namespace Ljudbordet.Properties {
             }
         }
         
+        /// <summary>
+        /// Mono's settings provider writes a setting that still holds its default as an empty value,
+        /// which the next start reads back instead of the default; so every value is set first.
+        /// </summary>
+        public override void Save() {
+            foreach (global::System.Configuration.SettingsProperty property in this.Properties) {
+                this[property.Name] = this[property.Name];
+            }
+            base.Save();
+        }
+        
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("False")]

@@ -424,7 +424,7 @@ namespace Ljudbordet
 					
 					//---Adjust GUI---
 					MusicIsPlaying = false;
-					if (Random.Checked) KMOrchestral.SelectedIndex = (Mixlist.Next(0, KMOrchestral.Items.Count - 1));
+					if (Random.Checked) KMOrchestral.SelectedIndex = (Mixlist.Next(0, KMOrchestral.Items.Count));
 					KMOrchestral.Enabled = true;
 					}
 				//---End of code segment---
@@ -538,7 +538,7 @@ namespace Ljudbordet
 						Bass.BASS_StreamFree(PlayStream);
 						if (Continue.Checked && (StopMusicBtn.Enabled || StopSongBtn.Enabled))//Continue is enabled and we are on non-session music.
 							{
-							if (Random.Checked) KMOrchestral.SelectedIndex =(Mixlist.Next(0, KMOrchestral.Items.Count - 1));
+							if (Random.Checked) KMOrchestral.SelectedIndex =(Mixlist.Next(0, KMOrchestral.Items.Count));
 							else
 								{	
 								// Wraps from the last entry back to the first. With 5 entries,
@@ -1157,9 +1157,8 @@ namespace Ljudbordet
 					if (Piano.Checked) foreach (FileInfo fil in dir.GetFiles(Properties.Settings.Default.FilterPiano)) KMOrchestral.Items.Add(fil.Name);
 					if (Orchestral.Checked) foreach (FileInfo fil in dir.GetFiles(Properties.Settings.Default.FilterOrchestral)) KMOrchestral.Items.Add(fil.Name);
 					if (Voice.Checked) foreach (FileInfo fil in dir.GetFiles(Properties.Settings.Default.FilterVoice)) KMOrchestral.Items.Add(fil.Name);
-					// Needs at least two files. With a single match, the list and the play button
-					// stay disabled.
-					if (KMOrchestral.Items.Count > 1) 
+					// With no matching file, the list and the play button stay disabled.
+					if (KMOrchestral.Items.Count > 0) 
 						{
 						// Setting the index raises KMOrchestral_SelectedIndexChanged, which fills
 						// SelectedMusic, the length and the tag labels. PlayMusicBtn_Click depends
@@ -1169,7 +1168,7 @@ namespace Ljudbordet
 						PlayMusicBtn.Enabled = true;
 						Random.Checked = Properties.Settings.Default.MusicRandom;
 						Continue.Checked = Properties.Settings.Default.MusicCont;
-						if (Random.Checked) KMOrchestral.SelectedIndex = (Mixlist.Next(0, KMOrchestral.Items.Count - 1));//Obtain next song in the list.
+						if (Random.Checked) KMOrchestral.SelectedIndex = (Mixlist.Next(0, KMOrchestral.Items.Count));//Obtain next song in the list.
 						}
 					}
  				catch
@@ -1650,7 +1649,7 @@ namespace Ljudbordet
 				//Setting the variable to inform; This form is NOT in charge of all music!
 				MusicIsPlaying = false;
 				
-				if (Random.Checked) KMOrchestral.SelectedIndex =(Mixlist.Next(0, KMOrchestral.Items.Count - 1));//Obtain next song in the list.
+				if (Random.Checked) KMOrchestral.SelectedIndex =(Mixlist.Next(0, KMOrchestral.Items.Count));//Obtain next song in the list.
 				KMOrchestral.Enabled = true;
 				}
 			//--- When player volume is changed ---
@@ -1710,7 +1709,7 @@ namespace Ljudbordet
 						if (Debugflag) if (Bass.BASS_ErrorGetCode() != BASSError.BASS_OK) MessageBox.Show(Bass.BASS_ErrorGetCode().ToString() + "\nBASS_ChannelGetTagsID3V2, SyraNia, Return from settings");
 						foreach(string S in tags)
 							{
-							if(S.StartsWith("TIT2=")) FirstTitle.Text = S.Remove(0, 9);
+							if(S.StartsWith("TIT2=")) FirstTitle.Text = S.Remove(0, 5);
 							if(S.StartsWith("USLT=")) SongText = S.Remove(0, 5); else SongText = "";
 							}
 						Bass.BASS_StreamFree(PlayStream1);
@@ -1750,7 +1749,7 @@ namespace Ljudbordet
 						if (Debugflag) if (Bass.BASS_ErrorGetCode() != BASSError.BASS_OK) MessageBox.Show(Bass.BASS_ErrorGetCode().ToString() + "\nBASS_ChannelGetTagsID3V2, SyraNia, Return from settings");
 						foreach(string S in tags)
 							{
-							if(S.StartsWith("TIT2=")) SecondTitle.Text = S.Remove(0, 9);
+							if(S.StartsWith("TIT2=")) SecondTitle.Text = S.Remove(0, 5);
 							if(S.StartsWith("USLT=")) SongText = S.Remove(0, 5); else SongText = "";
 							}
 						Bass.BASS_StreamFree(PlayStream2);
@@ -1789,7 +1788,7 @@ namespace Ljudbordet
 						if (Debugflag) if (Bass.BASS_ErrorGetCode() != BASSError.BASS_OK) MessageBox.Show(Bass.BASS_ErrorGetCode().ToString() + "\nBASS_ChannelGetTagsID3V2, SyraNia, Return from settings");
 						foreach(string S in tags)
 							{
-							if(S.StartsWith("TIT2=")) ThirdTitle.Text = S.Remove(0, 9);
+							if(S.StartsWith("TIT2=")) ThirdTitle.Text = S.Remove(0, 5);
 							if(S.StartsWith("USLT=")) SongText = S.Remove(0, 5); else SongText = "";
 							}
 						Bass.BASS_StreamFree(PlayStream3);
@@ -1871,7 +1870,7 @@ namespace Ljudbordet
 						KMOrchestral.SelectedIndex = 0;
 			 			KMOrchestral.Enabled = true;
 						PlayMusicBtn.Enabled = true;
-						if (Random.Checked) KMOrchestral.SelectedIndex = (Mixlist.Next(0, KMOrchestral.Items.Count - 1));
+						if (Random.Checked) KMOrchestral.SelectedIndex = (Mixlist.Next(0, KMOrchestral.Items.Count));
 						}
 					else
 						{
@@ -1969,7 +1968,7 @@ namespace Ljudbordet
 					if (Debugflag) if (Bass.BASS_ErrorGetCode() != BASSError.BASS_OK) MessageBox.Show(Bass.BASS_ErrorGetCode().ToString() + "\nBASS_ChannelGetTagsID3V2, SyraNia, Return from settings");
 					foreach(string S in tags)
 						{
-						if (S.StartsWith("TIT2=")) {SongName.Text = S.Remove(0, 9);SongTitle = SongName.Text;}
+						if (S.StartsWith("TIT2=")) {SongName.Text = S.Remove(0, 5);SongTitle = SongName.Text;}
 						if (S.StartsWith("USLT=")) {SongText = S.Remove(0, 5);}
 						else SongText = "";
 						}
@@ -2020,7 +2019,7 @@ namespace Ljudbordet
 			void Random_CheckedChanged(object sender, System.EventArgs e)
 				{
 				// Enabling Random jumps to a random entry at once.
-				if (Random.Checked) KMOrchestral.SelectedIndex =(Mixlist.Next(0, KMOrchestral.Items.Count - 1));
+				if (Random.Checked) KMOrchestral.SelectedIndex =(Mixlist.Next(0, KMOrchestral.Items.Count));
 				}
 			
 			//--- ---

@@ -42,8 +42,11 @@ namespace Ljudbordet.Tests
 
         public void Dispose()
         {
-            foreach (Form form in forms) if (!form.IsDisposed) form.Close();
-            Pump(50);
+            using (new Answers(DialogResult.No))
+            {
+                foreach (Form form in forms) if (!form.IsDisposed) form.Close();
+                Pump(100);
+            }
         }
 
         /// <summary>The main window, opened as the program opens it.</summary>
@@ -114,6 +117,7 @@ namespace Ljudbordet.Tests
         {
             public readonly List<string> Texts = new List<string>();
             readonly Queue<DialogResult> answers;
+            readonly HashSet<Form> answered = new HashSet<Form>();
             readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
 
             public Answers(params DialogResult[] answers)
@@ -127,7 +131,7 @@ namespace Ljudbordet.Tests
             {
                 foreach (Form form in Application.OpenForms)
                 {
-                    if (form.GetType().Name != "MessageBoxForm" || !form.Visible) continue;
+                    if (form.GetType().Name != "MessageBoxForm" || !form.Visible || !answered.Add(form)) continue;
                     Texts.Add((string)form.GetType().GetField("msgbox_text", All).GetValue(form));
                     DialogResult answer = answers.Count > 0 ? answers.Dequeue() : DialogResult.OK;
                     foreach (Button button in (Button[])form.GetType().GetField("buttons", All).GetValue(form))

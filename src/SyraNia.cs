@@ -1696,6 +1696,7 @@ namespace Ljudbordet
 				if (File.Exists(Properties.Settings.Default.KMPath + @"\" + String.Format(Properties.Settings.Default.KMName1, FirstNumber.Value))) {Playfile1 = Properties.Settings.Default.KMPath + @"\" + String.Format(Properties.Settings.Default.KMName1, FirstNumber.Value);}
 				else if (File.Exists(Properties.Settings.Default.KMPath + @"\" + String.Format(Properties.Settings.Default.KMName2, FirstNumber.Value))) {Playfile1 = Properties.Settings.Default.KMPath + @"\" + String.Format(Properties.Settings.Default.KMName2, FirstNumber.Value);}
 				else if (File.Exists(Properties.Settings.Default.KMPath + @"\" + String.Format(Properties.Settings.Default.KMName3, FirstNumber.Value))) {Playfile1 = Properties.Settings.Default.KMPath + @"\" + String.Format(Properties.Settings.Default.KMName3, FirstNumber.Value);}
+				else Playfile1 = null;
 				
 				// Numbers outside 1 to Maximum reset the entry to 0 and clear its title. Setting 0
 				// again raises no further event, because the value does not change.
@@ -1710,7 +1711,6 @@ namespace Ljudbordet
 						foreach(string S in tags)
 							{
 							if(S.StartsWith("TIT2=")) FirstTitle.Text = S.Remove(0, 5);
-							if(S.StartsWith("USLT=")) SongText = S.Remove(0, 5); else SongText = "";
 							}
 						Bass.BASS_StreamFree(PlayStream1);
 						}
@@ -1738,6 +1738,7 @@ namespace Ljudbordet
 				if (File.Exists(Properties.Settings.Default.KMPath + @"\" + String.Format(Properties.Settings.Default.KMName1, SecondNumber.Value))) {Playfile2 = Properties.Settings.Default.KMPath + @"\" + String.Format(Properties.Settings.Default.KMName1, SecondNumber.Value);}
 				else if (File.Exists(Properties.Settings.Default.KMPath + @"\" + String.Format(Properties.Settings.Default.KMName2, SecondNumber.Value))) {Playfile2 = Properties.Settings.Default.KMPath + @"\" + String.Format(Properties.Settings.Default.KMName2, SecondNumber.Value);}
 				else if (File.Exists(Properties.Settings.Default.KMPath + @"\" + String.Format(Properties.Settings.Default.KMName3, SecondNumber.Value))) {Playfile2 = Properties.Settings.Default.KMPath + @"\" + String.Format(Properties.Settings.Default.KMName3, SecondNumber.Value);}
+				else Playfile2 = null;
 				
 				if (SecondNumber.Value > 0 && SecondNumber.Value <= kmSong.Maximum)
 					{
@@ -1750,7 +1751,6 @@ namespace Ljudbordet
 						foreach(string S in tags)
 							{
 							if(S.StartsWith("TIT2=")) SecondTitle.Text = S.Remove(0, 5);
-							if(S.StartsWith("USLT=")) SongText = S.Remove(0, 5); else SongText = "";
 							}
 						Bass.BASS_StreamFree(PlayStream2);
 						}
@@ -1777,6 +1777,7 @@ namespace Ljudbordet
 				if (File.Exists(Properties.Settings.Default.KMPath + @"\" + String.Format(Properties.Settings.Default.KMName1, ThirdNumber.Value))) {Playfile3 = Properties.Settings.Default.KMPath + @"\" + String.Format(Properties.Settings.Default.KMName1, ThirdNumber.Value);}
 				else if (File.Exists(Properties.Settings.Default.KMPath + @"\" + String.Format(Properties.Settings.Default.KMName2, ThirdNumber.Value))) {Playfile3 = Properties.Settings.Default.KMPath + @"\" + String.Format(Properties.Settings.Default.KMName2, ThirdNumber.Value);}
 				else if (File.Exists(Properties.Settings.Default.KMPath + @"\" + String.Format(Properties.Settings.Default.KMName3, ThirdNumber.Value))) {Playfile3 = Properties.Settings.Default.KMPath + @"\" + String.Format(Properties.Settings.Default.KMName3, ThirdNumber.Value);}
+				else Playfile3 = null;
 				
 				if (ThirdNumber.Value > 0 && ThirdNumber.Value <= kmSong.Maximum)
 					{
@@ -1789,7 +1790,6 @@ namespace Ljudbordet
 						foreach(string S in tags)
 							{
 							if(S.StartsWith("TIT2=")) ThirdTitle.Text = S.Remove(0, 5);
-							if(S.StartsWith("USLT=")) SongText = S.Remove(0, 5); else SongText = "";
 							}
 						Bass.BASS_StreamFree(PlayStream3);
 						}
@@ -1955,6 +1955,7 @@ namespace Ljudbordet
 				if (File.Exists(Properties.Settings.Default.KMPath + @"\" + String.Format(Properties.Settings.Default.KMName1, kmSong.Value))) {Playfile = Properties.Settings.Default.KMPath + @"\" + String.Format(Properties.Settings.Default.KMName1, kmSong.Value);}
 				else if (File.Exists(Properties.Settings.Default.KMPath + @"\" + String.Format(Properties.Settings.Default.KMName2, kmSong.Value))) {Playfile = Properties.Settings.Default.KMPath + @"\" + String.Format(Properties.Settings.Default.KMName2, kmSong.Value);}
 				else if (File.Exists(Properties.Settings.Default.KMPath + @"\" + String.Format(Properties.Settings.Default.KMName3, kmSong.Value))) {Playfile = Properties.Settings.Default.KMPath + @"\" + String.Format(Properties.Settings.Default.KMName3, kmSong.Value);}
+				else Playfile = null;
 				
 				if (kmSong.Value > 0 && kmSong.Value <= kmSong.Maximum)
 					{
@@ -1966,11 +1967,11 @@ namespace Ljudbordet
 					if (Debugflag) if (Bass.BASS_ErrorGetCode() != BASSError.BASS_OK) MessageBox.Show(Bass.BASS_ErrorGetCode().ToString() + "\nBASS_StreamCreateFile, SyraNia, Return from settings");
 					string[] tags = Bass.BASS_ChannelGetTagsID3V2(PlayStream0);
 					if (Debugflag) if (Bass.BASS_ErrorGetCode() != BASSError.BASS_OK) MessageBox.Show(Bass.BASS_ErrorGetCode().ToString() + "\nBASS_ChannelGetTagsID3V2, SyraNia, Return from settings");
+					SongText = "";
 					foreach(string S in tags)
 						{
 						if (S.StartsWith("TIT2=")) {SongName.Text = S.Remove(0, 5);SongTitle = SongName.Text;}
 						if (S.StartsWith("USLT=")) {SongText = S.Remove(0, 5);}
-						else SongText = "";
 						}
 					double Secs = Bass.BASS_ChannelBytes2Seconds(PlayStream0, Bass.BASS_ChannelGetLength(PlayStream0));
 					// Minutes are not wrapped into hours: 245.7 s gives 04:05, and 3725 s gives

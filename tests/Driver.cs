@@ -171,7 +171,7 @@ namespace Ljudbordet.Tests
             return path;
         }
 
-        /// <summary>An MP3 made by lame, with an ID3v2 title, album and lyrics when given.</summary>
+        /// <summary>An MP3 made by lame, with ID3v2 lyrics (the first frame), title and album when given.</summary>
         protected string Mp3(string path, double seconds, string title, string album = null, string lyrics = null)
         {
             string wav = Wav(Path.Combine(Root, Guid.NewGuid().ToString("N") + ".wav"), seconds, 0.5);
@@ -180,9 +180,9 @@ namespace Ljudbordet.Tests
             using (TagLib.File file = TagLib.File.Create(path))
             {
                 TagLib.Tag tag = file.GetTag(TagLib.TagTypes.Id3v2, true);
+                tag.Lyrics = lyrics;
                 tag.Title = title;
                 tag.Album = album;
-                tag.Lyrics = lyrics;
                 file.Save();
             }
             return path;

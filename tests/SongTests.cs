@@ -60,7 +60,9 @@ namespace Ljudbordet.Tests
         [Fact]
         public void NumberWithoutASongSaysSoAndGoesBackToZero()
         {
+            Mp3(Path.Combine(Songs, "KM004.mp3"), 2, "Amazing Grace");
             SyraNia f = Start();
+            Number(f).Value = 4;
             using (Answers answers = new Answers())
             {
                 Number(f).Value = 9;
@@ -115,8 +117,10 @@ namespace Ljudbordet.Tests
         public void LyricsWindowShowsTheSongAndTheButtonReturnsWhenItCloses()
         {
             Mp3(Path.Combine(Songs, "KM004.mp3"), 3, "Amazing Grace", null, "Amazing grace, how sweet the sound");
+            Mp3(Path.Combine(Songs, "KM005.mp3"), 3, "No words");
             SyraNia f = Start();
             Number(f).Value = 4;
+            Number(f, "SecondNumber").Value = 5;
             Fire(f, "PlaySong_Click");
             Assert.True(Ctl(f, "ShowLyricsBtn").Visible);
             Pump(200);

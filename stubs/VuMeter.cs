@@ -12,7 +12,7 @@ namespace VU_MeterLibrary
     {
         int level;
         int peak;
-        DateTime peakTime;
+        readonly Timer peakTimer = new Timer();
 
         public VuMeter()
         {
@@ -20,6 +20,12 @@ namespace VU_MeterLibrary
             LevelMax = 36000;
             TextInDial = new string[0];
             VuText = "";
+            peakTimer.Tick += delegate
+            {
+                peakTimer.Stop();
+                peak = level;
+                Invalidate();
+            };
         }
 
         public bool AnalogMeter { get; set; }
@@ -53,20 +59,28 @@ namespace VU_MeterLibrary
         public string VuText { get; set; }
 
         /// <summary>Setting it redraws the meter; with PeakHold the highest level stays marked
-        /// for Peakms.</summary>
+        /// for Peakms, then falls to the level.</summary>
         public int Level
         {
             get { return level; }
             set
             {
                 level = Math.Max(0, Math.Min(value, LevelMax));
-                if (level >= peak || (DateTime.Now - peakTime).TotalMilliseconds > Peakms)
+                if (level >= peak || !peakTimer.Enabled)
                 {
                     peak = level;
-                    peakTime = DateTime.Now;
+                    peakTimer.Stop();
+                    peakTimer.Interval = Math.Max(1, (int)Peakms);
+                    peakTimer.Start();
                 }
                 Invalidate();
             }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) peakTimer.Dispose();
+            base.Dispose(disposing);
         }
 
         float Share(int value)
@@ -128,6 +142,7 @@ namespace VU_MeterLibrary
                 captionWidth = g.MeasureString(VuText, font).Width;
                 g.DrawString(VuText, font, brush, 0, (Height - font.Height) / 2f);
             }
+            float step = Math.Min(LedSize.Width + LedSpace, (Width - captionWidth) / Math.Max(1, count));
             for (int i = 0; i < count; i++)
             {
                 bool on = i < lit || (PeakHold && ShowLedPeak && i == peakLed);
@@ -135,7 +150,7 @@ namespace VU_MeterLibrary
                     : i < Led1Count + Led2Count ? (on ? Led2ColorOn : Led2ColorOff)
                     : (on ? Led3ColorOn : Led3ColorOff);
                 using (Brush brush = new SolidBrush(colour))
-                    g.FillRectangle(brush, captionWidth + i * (LedSize.Width + LedSpace), (Height - LedSize.Height) / 2f, LedSize.Width, LedSize.Height);
+                    g.FillRectangle(brush, captionWidth + i * step, (Height - LedSize.Height) / 2f, Math.Min(LedSize.Width, step - 1), LedSize.Height);
             }
         }
     }

@@ -303,11 +303,13 @@ namespace Un4seen.Bass
             return true;
         }
 
+        /// <summary>Stops a stream; a recording channel is freed.</summary>
         public static bool BASS_ChannelStop(int handle)
         {
             Channel c = Find(handle);
             if (c == null) return false;
-            lock (c) c.Halt(false);
+            if (c is RecordChannel) ((RecordChannel)c).Free();
+            else lock (c) c.Halt(false);
             return true;
         }
 

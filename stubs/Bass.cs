@@ -439,9 +439,8 @@ namespace Un4seen.Bass
         readonly int chans;
         readonly RECORDPROC proc;
         readonly IntPtr user;
-        readonly Timer pump;
         long taken;
-        bool stopped;
+        volatile bool stopped;
         internal readonly List<Action<short[], int>> Listeners = new List<Action<short[], int>>();
 
         internal RecordChannel(int freq, int chans, RECORDPROC proc, IntPtr user)
@@ -451,7 +450,7 @@ namespace Un4seen.Bass
             this.proc = proc;
             this.user = user;
             BytesPerSecond = freq * chans * 2;
-            pump = new Timer(Pump, null, 20, 20);
+            new Thread(() => { while (!stopped) { Pump(); Thread.Sleep(20); } }) { IsBackground = true }.Start();
         }
 
         internal override BASSActive State
@@ -485,11 +484,10 @@ namespace Un4seen.Bass
                 stopped = true;
                 clock.Stop();
             }
-            pump.Dispose();
             Bass.Remove(this);
         }
 
-        void Pump(object state)
+        void Pump()
         {
             lock (this)
             {

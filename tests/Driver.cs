@@ -85,6 +85,12 @@ namespace Ljudbordet.Tests
             method.Invoke(form, new object[] { form, args ?? EventArgs.Empty });
         }
 
+        /// <summary>A string of Ljudbordet.resx, as the program's messages show it.</summary>
+        protected static string Text(string name)
+        {
+            return new System.Resources.ResourceManager("Ljudbordet.Ljudbordet", typeof(SyraNia).Assembly).GetString(name);
+        }
+
         protected static void Key(object form, Keys key)
         {
             Fire(form, form.GetType().Name + "_KeyUp", new KeyEventArgs(key));

@@ -8,11 +8,6 @@ namespace Ljudbordet.Tests
     /// <summary>The two MP3 recorders on one input line, and the not-recording warning.</summary>
     public class RecorderTests : Driver
     {
-        static string Text(string name)
-        {
-            return SongTests.Text(name);
-        }
-
         void Input(double amplitude)
         {
             Environment.SetEnvironmentVariable("LJUDBORDET_LINE_IN", Wav(Path.Combine(Root, "line-in-" + amplitude + ".wav"), 3, amplitude));

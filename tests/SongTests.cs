@@ -147,10 +147,5 @@ namespace Ljudbordet.Tests
             Fire(f, "PlaySong_Click");
             Assert.False(Ctl(f, "ShowLyricsBtn").Visible);
         }
-
-        internal static string Text(string name)
-        {
-            return new System.Resources.ResourceManager("Ljudbordet.Ljudbordet", typeof(SyraNia).Assembly).GetString(name);
-        }
     }
 }

@@ -12,11 +12,6 @@ namespace Ljudbordet.Tests
     /// recordings window and the timer window.</summary>
     public class WindowTests : Driver
     {
-        static string Text(string name)
-        {
-            return SongTests.Text(name);
-        }
-
         /// <summary>Does something to a dialog once the program has opened it.</summary>
         static Timer WhenOpen<T>(Action<T> action) where T : Form
         {

@@ -349,11 +349,11 @@ namespace Ljudbordet
 					kmSong.Enabled = true;
 					
 					//---Move to next number in playlist---
-					if (playLength.Value > 900)//If only paused, Length is low.
+					if (PlayList && playLength.Value > 900)//If only paused, Length is low.
 						{
-						// Reached only when more than 900 of the 1000 progress steps have passed,
-						// that is over 90 percent of the file bytes. Stopping earlier leaves the
-						// entry unplayed so it can be started again.
+						// Reached only with the playlist on, and when more than 900 of the 1000
+						// progress steps have passed, that is over 90 percent of the file bytes.
+						// Stopping earlier leaves the entry unplayed so it can be started again.
 						if (!FirstPlayed.Checked)//Neither song was played.
 							{
 							// Mark the entry played before changing kmSong. kmSong_ValueChanged_1
@@ -555,6 +555,7 @@ namespace Ljudbordet
 							}
 						else //Continue is not enabled.
 							{
+							MusicIsPlaying = false;
 							//MusicTab
 							if (KMOrchestral.Items.Count > 0) PlayMusicBtn.Enabled = true;
 							else PlayMusicBtn.Enabled = false;
@@ -1677,6 +1678,8 @@ namespace Ljudbordet
 			void KMOrchestral_SelectedIndexChanged(object sender, System.EventArgs e)
 				{
 				// The temporary stream is used only for length and tags, and is freed at the end.
+				// Items.Clear in Piano_CheckedChanged can raise this with no entry selected.
+				if (KMOrchestral.SelectedIndex < 0) return;
 				SelectedMusic = KMOrchestral.Items[KMOrchestral.SelectedIndex].ToString();
 				//--- --- --- --- --- --- --- --- Ta reda på längden på filen ... --- --- --- --- --- --- --- --- ---	
 				int MusicStream = Bass.BASS_StreamCreateFile(Properties.Settings.Default.MusicPath + @"\" + SelectedMusic, 0, 0, BASSFlag.BASS_SAMPLE_FLOAT);

@@ -51,6 +51,13 @@ namespace Ljudbordet.Tests
             Assert.False(SyraNia.MusicIsPlaying);
             Assert.True(Ctl(f, "PlayMusicBtn").Enabled);
             Assert.Equal(BASSActive.BASS_ACTIVE_STOPPED, Bass.BASS_ChannelIsActive(Get<int>(f, "PlayStream")));
+
+            // Without Continue, a file that ends by itself gives the music up.
+            List(f).SelectedIndex = 0;
+            ((CheckBox)Ctl(f, "Continue")).Checked = false;
+            Fire(f, "PlayMusicBtn_Click");
+            Assert.True(WaitFor(() => Ctl(f, "PlayMusicBtn").Enabled, 3000));
+            Assert.False(SyraNia.MusicIsPlaying);
         }
 
         [Fact]

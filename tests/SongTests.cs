@@ -55,6 +55,13 @@ namespace Ljudbordet.Tests
             Assert.True(Number(f).Enabled);
             Assert.Equal(12, Number(f).Value);
             Assert.True(Ctl(f, "PlaySongBtn").Enabled);
+
+            // With the playlist off, a stop past 90 % keeps the number too.
+            Fire(f, "PlaySong_Click");
+            ProgressBar bar = (ProgressBar)Ctl(f, "playLength");
+            Assert.True(WaitFor(() => bar.Value > 900, 4000));
+            Fire(f, "StopSong_Click");
+            Assert.Equal(12, Number(f).Value);
         }
 
         [Fact]

@@ -1711,6 +1711,8 @@ namespace Ljudbordet
 						if (Debugflag) if (Bass.BASS_ErrorGetCode() != BASSError.BASS_OK) MessageBox.Show(Bass.BASS_ErrorGetCode().ToString() + "\nBASS_StreamCreateFile, SyraNia, Return from settings");
 						string[] tags = Bass.BASS_ChannelGetTagsID3V2(PlayStream1);
 						if (Debugflag) if (Bass.BASS_ErrorGetCode() != BASSError.BASS_OK) MessageBox.Show(Bass.BASS_ErrorGetCode().ToString() + "\nBASS_ChannelGetTagsID3V2, SyraNia, Return from settings");
+						if (tags == null && PlayStream1 != 0) tags = new string[0];//An open file without an ID3v2 tag.
+						FirstTitle.Text = "";
 						foreach(string S in tags)
 							{
 							if(S.StartsWith("TIT2=")) FirstTitle.Text = S.Remove(0, 5);
@@ -1720,8 +1722,8 @@ namespace Ljudbordet
 					catch
 						{
 						// Any exception while opening or reading the file leads here, for example
-						// when no tag array comes back. The message is shown and the entry
-						// cleared.
+						// when no file was opened and no tag array comes back. The message is
+						// shown and the entry cleared.
 						MessageBox.Show(LocRM.GetString("NoKMSongs"));
 						FirstNumber.Value = 0;
 						}
@@ -1751,6 +1753,8 @@ namespace Ljudbordet
 						if (Debugflag) if (Bass.BASS_ErrorGetCode() != BASSError.BASS_OK) MessageBox.Show(Bass.BASS_ErrorGetCode().ToString() + "\nBASS_StreamCreateFile, SyraNia, Return from settings");
 						string[] tags = Bass.BASS_ChannelGetTagsID3V2(PlayStream2);
 						if (Debugflag) if (Bass.BASS_ErrorGetCode() != BASSError.BASS_OK) MessageBox.Show(Bass.BASS_ErrorGetCode().ToString() + "\nBASS_ChannelGetTagsID3V2, SyraNia, Return from settings");
+						if (tags == null && PlayStream2 != 0) tags = new string[0];//An open file without an ID3v2 tag.
+						SecondTitle.Text = "";
 						foreach(string S in tags)
 							{
 							if(S.StartsWith("TIT2=")) SecondTitle.Text = S.Remove(0, 5);
@@ -1790,6 +1794,8 @@ namespace Ljudbordet
 						if (Debugflag) if (Bass.BASS_ErrorGetCode() != BASSError.BASS_OK) MessageBox.Show(Bass.BASS_ErrorGetCode().ToString() + "\nBASS_StreamCreateFile, SyraNia, Return from settings");
 						string[] tags = Bass.BASS_ChannelGetTagsID3V2(PlayStream3);
 						if (Debugflag) if (Bass.BASS_ErrorGetCode() != BASSError.BASS_OK) MessageBox.Show(Bass.BASS_ErrorGetCode().ToString() + "\nBASS_ChannelGetTagsID3V2, SyraNia, Return from settings");
+						if (tags == null && PlayStream3 != 0) tags = new string[0];//An open file without an ID3v2 tag.
+						ThirdTitle.Text = "";
 						foreach(string S in tags)
 							{
 							if(S.StartsWith("TIT2=")) ThirdTitle.Text = S.Remove(0, 5);
@@ -1970,7 +1976,11 @@ namespace Ljudbordet
 					if (Debugflag) if (Bass.BASS_ErrorGetCode() != BASSError.BASS_OK) MessageBox.Show(Bass.BASS_ErrorGetCode().ToString() + "\nBASS_StreamCreateFile, SyraNia, Return from settings");
 					string[] tags = Bass.BASS_ChannelGetTagsID3V2(PlayStream0);
 					if (Debugflag) if (Bass.BASS_ErrorGetCode() != BASSError.BASS_OK) MessageBox.Show(Bass.BASS_ErrorGetCode().ToString() + "\nBASS_ChannelGetTagsID3V2, SyraNia, Return from settings");
+					// An open file without an ID3v2 tag gives no tag array, and so no title or
+					// lyrics. With no file open, foreach throws and the catch below resets the number.
+					if (tags == null && PlayStream0 != 0) tags = new string[0];
 					SongText = "";
+					SongName.Text = "";SongTitle = "";
 					foreach(string S in tags)
 						{
 						if (S.StartsWith("TIT2=")) {SongName.Text = S.Remove(0, 5);SongTitle = SongName.Text;}

@@ -269,8 +269,9 @@ namespace Un4seen.Bass
             if (s == null) return null;
             using (TagLib.File media = TagLib.File.Create(s.Path))
             {
+                // TagLibSharp makes an ID3v2 tag for every MP3 it reads; only one on disk counts.
                 TagLib.Id3v2.Tag tag = media.GetTag(TagLib.TagTypes.Id3v2, false) as TagLib.Id3v2.Tag;
-                if (tag == null)
+                if (tag == null || (media.TagTypesOnDisk & TagLib.TagTypes.Id3v2) == 0)
                 {
                     return Fail<string[]>(BASSError.BASS_ERROR_NOTAVAIL, null);
                 }

@@ -222,6 +222,8 @@ namespace Ljudbordet
         {
             if (Bass.BASS_ChannelIsActive(PlayStream) == BASSActive.BASS_ACTIVE_STOPPED)
             {
+                // A recording that played to its end is freed here, as Stop_Click frees it.
+                if (!PlayBtn.Enabled) Bass.BASS_StreamFree(PlayStream);
                 PlayBtn.Enabled = true;
                 RenameBtn.Enabled = true;
                 DeleteBtn.Enabled = true;
@@ -241,7 +243,9 @@ namespace Ljudbordet
             if (filesPath.GetFiles("*.mp3").Length != Files.Count)
                 ChangeFiles = true;
 
-            if (ChangeFiles)
+            // While the list is locked for an edit or a rename, the reload waits for Update or
+            // Abort, which reload it themselves.
+            if (ChangeFiles && listBox1.Enabled)
             {
                 listBox1.Enabled = false;
                 FilenameLoad();
@@ -252,6 +256,7 @@ namespace Ljudbordet
         private void Inspelningar_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
             timer1.Stop();
+            Bass.BASS_StreamFree(PlayStream);
         }
 
         private void checkBox1_CheckedChanged(object sender, System.EventArgs e)

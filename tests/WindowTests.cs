@@ -216,8 +216,14 @@ namespace Ljudbordet.Tests
             Ctl(window, "Description").Text = "Edited";
             Assert.False(list.Enabled);
             Assert.True(Ctl(window, "UpdateBtn").Enabled);
+            // A recording that turns up during the edit waits for Abort; the edit stays.
+            Recording("c.mp3", "Gamma", "Gustav", true);
+            Pump(700);
+            Assert.Equal("Edited", Ctl(window, "Description").Text);
+            Assert.Equal(2, list.Items.Count);
             Fire(window, "button2_Click");
             Assert.Equal("", Ctl(window, "Description").Text);
+            Assert.Equal(3, list.Items.Count);
 
             Ctl(window, "Description").Text = "Kept";
             Fire(window, "button1_Click");
@@ -261,6 +267,11 @@ namespace Ljudbordet.Tests
             Assert.False(Ctl(window, "DeleteBtn").Enabled);
             Fire(window, "Stop_Click");
             Assert.True(Ctl(window, "DeleteBtn").Enabled);
+
+            // Played to its end, the recording's stream is freed before Delete returns.
+            Fire(window, "Play_Click");
+            Assert.True(WaitFor(() => Ctl(window, "DeleteBtn").Enabled, 2000));
+            Assert.False(Bass.BASS_StreamFree(Get<int>(window, "PlayStream")));
 
             using (new Answers(DialogResult.Yes, DialogResult.No))
                 Fire(window, "button4_Click");

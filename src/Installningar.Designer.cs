@@ -37,9 +37,13 @@ namespace Ljudbordet
                 else
                 {
                     Ljudbordet.Properties.Settings.Default.Reload();
+                    // A sound card chosen here was already initialised; the saved one comes back.
+                    Bass.BASS_RecordFree();
+                    Bass.BASS_RecordInit(Ljudbordet.Properties.Settings.Default.SoundCard);
                     SyraNia.ForceRestart = false;
                 }
             }
+            Bass.BASS_StreamFree(PlayStream);
         }
 
         private void SoundCard_SelectedIndexChanged(object sender, EventArgs e)
@@ -356,6 +360,7 @@ namespace Ljudbordet
 
         private void PlaySound_Click(object sender, EventArgs e)
         {
+            Bass.BASS_StreamFree(PlayStream);
             PlayStream = Bass.BASS_StreamCreateFile(TimerSoundFile.Text, 0, 0, BASSFlag.BASS_SAMPLE_FLOAT);
             if (SyraNia.Debugflag && Bass.BASS_ErrorGetCode() != BASSError.BASS_OK)
                 MessageBox.Show(Bass.BASS_ErrorGetCode().ToString() +
